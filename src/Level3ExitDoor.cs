@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Same flow as Level3ControlRoom but for the final keycard (isRight[6]) and the second code.
+/// </summary>
+public class Level3ExitDoor : MonoBehaviour {
+	public static bool open;
+	private bool isTrue;
+	// Use this for initialization
+	void Start () {
+	// Static open is reset on start so a value from an earlier play does not carry over.
+	open = false;
+	isTrue = false;
+	}
+	
+	public void OnTriggerEnter(Collider other){
+		if(other.gameObject.tag == "Player"){
+		if(Level3GraphicalOutput.isRight[6]){
+		GameObject.Find("Main Camera").SendMessage("GetMessage", "Type in the password.");
+		isTrue = true;
+		Level3GraphicalOutput.codeName2 = true;
+		}
+		else{
+		GameObject.Find("Main Camera").SendMessage("GetMessage", "You have to find the keycard to exit.");
+		}
+		}
+	}
+	public void OnTriggerStay(Collider other){
+	// Runs once, since isRight[6] is cleared; the collider stays enabled.
+	if(isTrue && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.isRight[6]){ //animations play only if condition is true
+	animation.Play();
+	audio.Play();
+		Level3GraphicalOutput.isRight[6] = false;
+		GameObject.Find("Main Camera").SendMessage("ItemClear", "6");
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class Level3LightsBehaviour : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		// All lights tagged "Big Light" start off; another script can send ActivateLights("ON").
+		ActivateLights("OFF");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	
+	/// <summary>
+	/// Only the exact strings "OFF" and "ON" act; anything else does nothing.
+	/// </summary>
+	void ActivateLights(string message){ //Returns a light in deactivation
+		GameObject[] myLights = GameObject.FindGameObjectsWithTag("Big Light");
+		if(message == "OFF"){
+			foreach(GameObject lights in myLights){
+		// Each tagged object must have a Light component or this throws.
+		Light light = lights.GetComponent<Light>();
+		light.enabled = false;
+		}}
+		else if(message == "ON"){
+			foreach(GameObject lights in myLights){ //Returns a light in activation
+		Light light = lights.GetComponent<Light>();
+		light.enabled = true;
+			
+			}}
+		}
+	}

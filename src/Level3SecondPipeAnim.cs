@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// Lever that restores power in level 3: its animation plays, and two seconds later the lights,
+/// doors and engines turn on.
+/// </summary>
+public class Level3SecondPipeAnim : MonoBehaviour
+{
+    private bool isStart;
+    private float timer;
+
+	// Use this for initialization
+	void Start ()
+    {
+	    
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+        if(isStart)
+        {
+            timer += Time.deltaTime;
+
+            // The 2 second wait matches the lever animation before the power comes on.
+            if(timer > 2)
+            {
+                GameObject.Find("Light Active").SendMessage("ActivateLights","ON");
+                Level3Room3Button active = GameObject.Find("Push Button").GetComponent<Level3Room3Button>();
+                active.IsOn(true);
+                Level3Room2Behaviour rob = GameObject.Find("Level3 Room2 Door").GetComponent<Level3Room2Behaviour>();
+                rob.SetElect(true);
+                CapsuleCollider theCollid = gameObject.GetComponent<CapsuleCollider>();
+                // Disabling this collider ends the triggers, so isStart cannot be set again by
+                // another press.
+                theCollid.enabled = false;
+
+                GameObject[] theEng = GameObject.FindGameObjectsWithTag("Engine");
+
+                foreach(GameObject ting in theEng)
+                {
+                    ting.GetComponent<AudioSource>().Play();
+                }
+
+                // isStart stays true, so with only the reset the same power-on steps would run
+                // again every 2 seconds.
+                timer = 0;
+            }
+        }
+	}
+
+    public void OnTriggerEnter(Collider other)
+    {
+        if(other.gameObject.tag == "Player")
+        {
+            GameObject.Find("Main Camera").SendMessage("GetMessage", "Press 'E' to activate lights.");
+        }
+    }
+
+    public void OnTriggerStay(Collider other)
+    {
+        if(other.gameObject.tag == "Player" && Input.GetKeyUp(KeyCode.E))
+        {
+            animation.Play();
+            isStart = true;
+        }
+    }
+}
