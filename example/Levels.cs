@@ -9,6 +9,7 @@ public static partial class Levels {
 	public static void Register(){
 		Engine.Register("Level 1", Level1);
 		Engine.Register("Level 2", Level2);
+		Engine.Register("Level 3", Level3);
 	}
 
 	private static GameObject MainCamera(){

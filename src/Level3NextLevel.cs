@@ -12,11 +12,11 @@ public class Level3NextLevel : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Loads "Level 1", returning the game to its first scene.
+	/// Loads "Level 4", the next scene.
 	/// </summary>
 	public void OnTriggerEnter(Collider other){
 		if(other.gameObject.tag == "Player"){
-			Application.LoadLevel("Level 1");
+			Application.LoadLevel("Level 4");
 		}
 	}
 }

@@ -42,9 +42,9 @@ public class Level3SecondPipeAnim : MonoBehaviour
                     ting.GetComponent<AudioSource>().Play();
                 }
 
-                // isStart stays true, so with only the reset the same power-on steps would run
-                // again every 2 seconds.
+                // The power comes on once.
                 timer = 0;
+                isStart = false;
             }
         }
 	}
