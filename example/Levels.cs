@@ -10,6 +10,8 @@ public static partial class Levels {
 		Engine.Register("Level 1", Level1);
 		Engine.Register("Level 2", Level2);
 		Engine.Register("Level 3", Level3);
+		Engine.Register("Level 4", Level4);
+		Engine.Register("Level 5", Level5);
 	}
 
 	private static GameObject MainCamera(){
