@@ -12,6 +12,7 @@ public static partial class Levels {
 		Engine.Register("Level 3", Level3);
 		Engine.Register("Level 4", Level4);
 		Engine.Register("Level 5", Level5);
+		Engine.Register("Level 6", Level6);
 	}
 
 	private static GameObject MainCamera(){
