@@ -134,8 +134,6 @@ namespace UnityEngine {
 					scene.Remove(o);
 					inside.Remove(o);
 					Say(o.name + " is removed");
-				} else if(obj is Component){
-					((Component)obj).gameObject.components.Remove((Component)obj);
 				}
 			}
 			doomed.Clear();
