@@ -19,4 +19,14 @@ public static class Game {
 	public static string Load(string level, params string[] commands){
 		return Program.Start(level) + Play(commands);
 	}
+
+	/// <summary>
+	/// Pause shows the inventory and stops the player; Play resumes.
+	/// </summary>
+	public static void PauseShows(string inventory){
+		Assert.Contains(inventory + " | button Play", Play("click Pause"));
+		Assert.False(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
+		Assert.Contains("screen: button Pause\n", Play("click Play", "wait 0.1"));
+		Assert.True(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
+	}
 }

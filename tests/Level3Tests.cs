@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 public class Level3Tests {
@@ -67,11 +66,7 @@ public class Level3Tests {
 	[Fact]
 	public void PauseShowsTheInventoryAndPlayResumes(){
 		Game.Load("Level 3", "enter Pipe 1", "press E", "leave Pipe 1", "enter Door 2", "leave Door 2", "enter Level", "press E", "leave Level");
-		string paused = Game.Play("click Pause");
-		Assert.Contains("box Used Pipe | box Level | box Empty | box Empty | box Empty | box Empty | box Empty | button Play", paused);
-		Assert.False(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
-		Assert.Contains("screen: button Pause\n", Game.Play("click Play", "wait 0.1"));
-		Assert.True(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
+		Game.PauseShows("box Used Pipe | box Level | box Empty | box Empty | box Empty | box Empty | box Empty");
 	}
 
 	[Fact]

@@ -45,11 +45,7 @@ public class Level4And5Tests {
 		Assert.Contains("text field: 1234", Game.Play("wait 0.5"));
 		Assert.Contains("animation of Exit Door plays", Game.Play("type 7584", "click Enter"));
 
-		string paused = Game.Play("click Pause");
-		Assert.Contains("box Used Hammer | box Used Key | box Used Keycard | button Play", paused);
-		Assert.False(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
-		Assert.Contains("screen: button Pause\n", Game.Play("click Play", "wait 0.1"));
-		Assert.True(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
+		Game.PauseShows("box Used Hammer | box Used Key | box Used Keycard");
 	}
 
 	[Fact]

@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 public class Level6Tests {
@@ -62,10 +61,7 @@ public class Level6Tests {
 		string door = Game.Play("enter Keycard Holder", "press E");
 		Assert.Contains("sound of Boss Door plays", door);
 		Assert.Contains("animation of Boss Door plays", door);
-		Assert.Contains("box Used Crowbar | box Empty | box Used Harddrive Switch | box Used Keycard | button Play", Game.Play("click Pause"));
-		Assert.False(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
-		Assert.Contains("screen: button Pause\n", Game.Play("click Play", "wait 0.1"));
-		Assert.True(Engine.Named("First Person Controller").GetComponent<FPSInputController>().enabled);
+		Game.PauseShows("box Used Crowbar | box Empty | box Used Harddrive Switch | box Used Keycard");
 	}
 
 	[Fact]
