@@ -51,9 +51,6 @@ namespace UnityEngine {
 				Say("Level '" + level + "' couldn't be loaded: no level has that name");
 				return;
 			}
-			foreach(GameObject o in scene){
-				o.destroyed = true;
-			}
 			scene.Clear();
 			inside.Clear();
 			left.Clear();
@@ -129,9 +126,7 @@ namespace UnityEngine {
 			}
 			foreach(Object obj in doomed.ToArray()){
 				GameObject o = obj as GameObject;
-				if(o != null && !o.destroyed){
-					o.destroyed = true;
-					scene.Remove(o);
+				if(o != null && scene.Remove(o)){
 					inside.Remove(o);
 					Say(o.name + " is removed");
 				}
@@ -154,7 +149,7 @@ namespace UnityEngine {
 		/// </summary>
 		private static void Run(string message){
 			foreach(MonoBehaviour script in Scripts(true)){
-				if(script.enabled && script.gameObject.activeSelf && !script.gameObject.destroyed){
+				if(script.enabled && script.gameObject.activeSelf){
 					if(!script.started){
 						script.started = true;
 						script.Call("Start", null);
@@ -170,13 +165,11 @@ namespace UnityEngine {
 			GameObject player = GameObject.Find("First Person Controller");
 			Collider playerCollider = player == null ? null : player.GetComponent<Collider>();
 			foreach(GameObject o in left){
-				if(!o.destroyed){
-					o.Message("OnTriggerExit", playerCollider);
-				}
+				o.Message("OnTriggerExit", playerCollider);
 			}
 			left.Clear();
 			foreach(GameObject o in inside.Keys.ToList()){
-				if(o.destroyed || !o.activeSelf || !o.components.OfType<Collider>().Any(c => c.enabled)){
+				if(!o.activeSelf || !o.components.OfType<Collider>().Any(c => c.enabled)){
 					inside[o] = false;
 				} else {
 					o.Message(inside[o] ? "OnTriggerStay" : "OnTriggerEnter", playerCollider);

@@ -20,7 +20,6 @@ namespace UnityEngine {
 
 	public class GameObject : Object {
 		internal readonly List<Component> components = new List<Component>();
-		internal bool destroyed;
 		public string tag = "Untagged";
 		public bool activeSelf { get; private set; }
 
