@@ -56,7 +56,7 @@ public class Level3Room2Behaviour : MonoBehaviour
         {
             // The open also requires obj1.theEx slots 1 and 2, which the prompt in OnTriggerEnter
             // does not check.
-            if(obj1.theEx[1] && obj1.theEx[2] && Level3GraphicalOutput.isRight[3])
+            if(elect && obj1.theEx[1] && obj1.theEx[2] && Level3GraphicalOutput.isRight[3])
             {
                 // The blocking box is turned off so the player can walk through the opened door.
                 thisOne.enabled = false;

@@ -39,6 +39,7 @@ public class Level3Tests {
 		Assert.Contains("hint: It seems that the electricity isn't on.", unpowered);
 		Assert.DoesNotContain("animation", unpowered);
 		Game.Play(FixGenerator);
+		Assert.DoesNotContain("animation", Game.Play("enter Level3 Room2 Door", "press E", "leave Level3 Room2 Door"));
 		Game.Play("enter Lever", "press E", "leave Lever", "wait 2.5");
 		Assert.Contains("animation of Level3 Room2 Door plays", Game.Play("enter Level3 Room2 Door", "press E", "leave Level3 Room2 Door"));
 
