@@ -14,9 +14,9 @@ public class DoorDetail : MonoBehaviour {
 	void OnTriggerEnter(Collider col){//When an object is hit a message will appear
 		if(col.gameObject.tag == "Player"){ 
 			// With only one of the two items, neither message is shown.
-			if(GraphicalBehavior.isRight[0] == false && GraphicalBehavior.isRight[1] == false){
+			if(GraphicalBehavior.itemsFound[0] == false && GraphicalBehavior.itemsFound[1] == false){
 				GameObject.Find("Main Camera").SendMessage("GetMessage", "It's locked...It looks like the lock can be pick by a spring.");
-			} else if(GraphicalBehavior.isRight [0] == true && GraphicalBehavior.isRight[1] == true){
+			} else if(GraphicalBehavior.itemsFound [0] == true && GraphicalBehavior.itemsFound[1] == true){
 			GameObject.Find("Main Camera").SendMessage("GetMessage", "Press 'E' to escape!");
 			}
 	}
@@ -26,7 +26,7 @@ public class DoorDetail : MonoBehaviour {
 		if(other.gameObject.tag == "Player"){
 			if(Input.GetKeyUp(KeyCode.E)){ //Press button
 			// Opens only with both the pipe (0) and the spring (1); each E release replays it.
-			if(GraphicalBehavior.isRight[0] == true && GraphicalBehavior.isRight[1] == true){ //Logic statement
+			if(GraphicalBehavior.itemsFound[0] == true && GraphicalBehavior.itemsFound[1] == true){ //Logic statement
 				audio.Play();
 				animation.Play("Door Animation");
 			}

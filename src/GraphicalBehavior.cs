@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class GraphicalBehavior : MonoBehaviour {
 
-	public static bool[] isRight = new bool[2]; //Array to set up the binary code
+	public static bool[] itemsFound = new bool[2]; //Array to set up the binary code
 	public GUIText textHint;
 	public AudioClip collectNoise;
 	private float startTimer;
@@ -15,8 +15,8 @@ public class GraphicalBehavior : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Clears static flags left from an earlier load of the scene.
-		for(int a = 0; a < isRight.Length; a++){ //Sets the binary code
-		isRight[a] = false;
+		for(int a = 0; a < itemsFound.Length; a++){ //Sets the binary code
+		itemsFound[a] = false;
 		}
 	}
 	
@@ -38,13 +38,13 @@ public class GraphicalBehavior : MonoBehaviour {
 	/// spring.
 	/// </summary>
 	void OnGUI(){ //GUI system for items which only uses textures not text boxes
-		if(isRight[0]){
+		if(itemsFound[0]){
 			GUI.Box(new Rect(Screen.width -90,0,80,80), items[1]);
 		}
 		else{
 			GUI.Box(new Rect(Screen.width -90,0,80,80), items[0]);
 		}
-		if(isRight[1]){
+		if(itemsFound[1]){
 			GUI.Box(new Rect(Screen.width -90,85,80,80), items[2]);
 		}
 		else{
@@ -57,8 +57,8 @@ public class GraphicalBehavior : MonoBehaviour {
 	/// Out-of-range indexes are ignored.
 	/// </summary>
 	void GiveTrue(int num){ //checks within the binary code
-		if(num >= 0 && num < isRight.Length){
-			isRight[num] = true;
+		if(num >= 0 && num < itemsFound.Length){
+			itemsFound[num] = true;
 		}
 	}
 	

@@ -18,7 +18,7 @@ public class Level2DoorBehavior : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider col){
 		if(col.gameObject.tag == "Player"){ //player walks into door and a message pops up coresponding to the obstacle
-			if(!Level2GraphicalInput.isRight){ //If the key is missing a hint is shown
+			if(!Level2GraphicalInput.keyFound){ //If the key is missing a hint is shown
 				GameObject.Find("Main Camera").SendMessage("GetMessage", "It seems like this door is locked. Maybe there is a key somewhere around here.");
 			}
 			else{

@@ -5,7 +5,7 @@ using UnityEngine;
 /// reference.
 /// </summary>
 public class Level2GraphicalInput : MonoBehaviour {
-	public static bool isRight;
+	public static bool keyFound;
 	public AudioClip collectNoise;
 	public GUIText textHint;
 	private float startTimer;
@@ -16,7 +16,7 @@ public class Level2GraphicalInput : MonoBehaviour {
 	void Start () {
 		// Static fields survive scene reloads, so the key flag is cleared here each time the level
 		// starts.
-		isRight = false;
+		keyFound = false;
 	}
 	
 	// Update is called once per frame
@@ -37,7 +37,7 @@ public class Level2GraphicalInput : MonoBehaviour {
 	/// Draws one 80x80 slot at the top right: items[1] once the key is held, items[0] before.
 	/// </summary>
 	void OnGUI(){ //GUI for the object in question
-		if(isRight){
+		if(keyFound){
 				GUI.Box(new Rect(Screen.width -90,0,80,80), items[1]);
 			}
 			else{

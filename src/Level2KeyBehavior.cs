@@ -27,7 +27,7 @@ public class Level2KeyBehavior : MonoBehaviour {
 			if(Input.GetKeyUp(KeyCode.E)){ //Is the player hits the button specified the object will take the object and destroy itself
 				// Flag is set before Destroy so the door sees the key as soon as the object is
 				// gone.
-				Level2GraphicalInput.isRight = true; //Sends a message to the class
+				Level2GraphicalInput.keyFound = true; //Sends a message to the class
 				GameObject.Find("Main Camera").SendMessage("ObjectCollected"); //Sends a message to the class
 				Destroy(gameObject);
 			}

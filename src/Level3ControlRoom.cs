@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Door needs the second keycard (isRight[4]) to show the code field and the correct code to open.
+/// Door needs the second keycard (itemsFound[4]) to show the code field and the correct code to open.
 /// </summary>
 public class Level3ControlRoom : MonoBehaviour {
 	private bool isTrue;
@@ -19,7 +19,7 @@ public class Level3ControlRoom : MonoBehaviour {
 	}
 	public void OnTriggerEnter(Collider other){
 		if(other.gameObject.tag == "Player"){
-		if(Level3GraphicalOutput.isRight[4]){
+		if(Level3GraphicalOutput.itemsFound[4]){
 		GameObject.Find("Main Camera").SendMessage("GetMessage", "Type the password to open the door.");
 		isTrue = true;
 		// Opens the code field in Level3GraphicalOutput; a correct entry sets open.
@@ -31,11 +31,11 @@ public class Level3ControlRoom : MonoBehaviour {
 		}
 	}
 	public void OnTriggerStay(Collider other){
-	// Fires once: clearing isRight[4] and disabling the box collider stop any later trigger.
-	if(isTrue && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.isRight[4]){ //animations play only if condition is true
+	// Fires once: clearing itemsFound[4] and disabling the box collider stop any later trigger.
+	if(isTrue && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.itemsFound[4]){ //animations play only if condition is true
 	animation.Play();
 	audio.Play();
-		Level3GraphicalOutput.isRight[4] = false;
+		Level3GraphicalOutput.itemsFound[4] = false;
 		// Marks slot 4 as used so the paused inventory shows the used icon.
 		GameObject.Find("Main Camera").SendMessage("ItemClear", "4");
 		box.enabled = false;}

@@ -16,10 +16,10 @@ public class Level3Door2Behaviour : MonoBehaviour {
 	/// used up.
 	/// </summary>
 	public void OnTriggerEnter(Collider other){
-	if(Level3GraphicalOutput.isRight[0]){
+	if(Level3GraphicalOutput.itemsFound[0]){
 	animation.Play(); //Animations play
 	audio.Play();
-		Level3GraphicalOutput.isRight[0] = false;
+		Level3GraphicalOutput.itemsFound[0] = false;
 		GameObject.Find("Main Camera").SendMessage("ItemClear", "0");
 		}
 	}

@@ -15,10 +15,10 @@ public class Level3DoorEnter1 : MonoBehaviour {
 	/// Plays its animation each entry while the pipe is held, without consuming it.
 	/// </summary>
 	public void OnTriggerEnter(Collider other){
-	if(Level3GraphicalOutput.isRight[0] == false){ //Reconizes if conditions are correct
+	if(Level3GraphicalOutput.itemsFound[0] == false){ //Reconizes if conditions are correct
 	GameObject.Find("Main Camera").SendMessage("GetMessage", "There is a pipe somewhere around here...");
 	}
-	else if(Level3GraphicalOutput.isRight[0] == true){ 
+	else if(Level3GraphicalOutput.itemsFound[0] == true){ 
 	animation.Play(); //Animations play
 	audio.Play();
 	}

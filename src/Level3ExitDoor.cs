@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same flow as Level3ControlRoom but for the final keycard (isRight[6]) and the second code.
+/// Same flow as Level3ControlRoom but for the final keycard (itemsFound[6]) and the second code.
 /// </summary>
 public class Level3ExitDoor : MonoBehaviour {
 	public static bool open;
@@ -15,7 +15,7 @@ public class Level3ExitDoor : MonoBehaviour {
 	
 	public void OnTriggerEnter(Collider other){
 		if(other.gameObject.tag == "Player"){
-		if(Level3GraphicalOutput.isRight[6]){
+		if(Level3GraphicalOutput.itemsFound[6]){
 		GameObject.Find("Main Camera").SendMessage("GetMessage", "Type in the password.");
 		isTrue = true;
 		Level3GraphicalOutput.codeName2 = true;
@@ -26,11 +26,11 @@ public class Level3ExitDoor : MonoBehaviour {
 		}
 	}
 	public void OnTriggerStay(Collider other){
-	// Runs once, since isRight[6] is cleared; the collider stays enabled.
-	if(isTrue && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.isRight[6]){ //animations play only if condition is true
+	// Runs once, since itemsFound[6] is cleared; the collider stays enabled.
+	if(isTrue && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.itemsFound[6]){ //animations play only if condition is true
 	animation.Play();
 	audio.Play();
-		Level3GraphicalOutput.isRight[6] = false;
+		Level3GraphicalOutput.itemsFound[6] = false;
 		GameObject.Find("Main Camera").SendMessage("ItemClear", "6");
 		}
 	}

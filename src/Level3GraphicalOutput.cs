@@ -10,7 +10,7 @@ public GUIText textHint;
 /// Index map from pickups: 0 is the pipe, 1 the level, 3 and 4 keycards, 5 the key, 6 the final
 /// keycard.
 /// </summary>
-public static bool[] isRight = new bool[7]{false,false,false,false,false,false,false};
+public static bool[] itemsFound = new bool[7]{false,false,false,false,false,false,false};
 public AudioClip collectNoise;
 //bool section
 private bool isPlay = true;
@@ -23,7 +23,7 @@ private string secretCode = "Text";
 //texture section
 public Texture2D[] items = new Texture2D[9];
 /// <summary>
-/// Per-instance used flags, parallel to isRight, set by ItemClear.
+/// Per-instance used flags, parallel to itemsFound, set by ItemClear.
 /// </summary>
 public bool[] theEx = new bool[7];
 //Bool section
@@ -34,7 +34,7 @@ private float startTimer;
 	void Start () { //Resets the item flags
 		// Static flags outlive scene loads, so all seven are cleared on start.
 		for(int a = 0; a < 7; a++){
-		isRight[a] = false;
+		itemsFound[a] = false;
 		theEx[a] = false;
 		}
 		gameText = false;
@@ -72,7 +72,7 @@ private float startTimer;
 		// items[0].
 		if(isPlay == false){ //Shown while paused
 		// Slots 0 and 2 share items[1] and items[5].
-		if(isRight[0]){
+		if(itemsFound[0]){
 			GUI.Box(new Rect(10,Screen.height - 100,80,80), items[1]);
 			}
 		else if(theEx[0]){
@@ -81,7 +81,7 @@ private float startTimer;
 			else{
 				GUI.Box(new Rect(10,Screen.height - 100,80,80), items[0]);
 			}
-		if(isRight[1]){
+		if(itemsFound[1]){
 			GUI.Box(new Rect(100,Screen.height - 100,80,80), items[2]);
 			}
 		else if(theEx[1]){
@@ -90,7 +90,7 @@ private float startTimer;
 			else{
 				GUI.Box(new Rect(100,Screen.height - 100,80,80), items[0]);
 			}
-		if(isRight[2]){
+		if(itemsFound[2]){
 			GUI.Box(new Rect(190,Screen.height - 100,80,80), items[1]);
 			}
 		else if(theEx[2]){
@@ -100,7 +100,7 @@ private float startTimer;
 				GUI.Box(new Rect(190,Screen.height - 100,80,80), items[0]);
 			}
 		// Slots 3, 4 and 6 all use the keycard textures items[3] and items[7].
-		if(isRight[3]){
+		if(itemsFound[3]){
 			GUI.Box(new Rect(280,Screen.height - 100,80,80), items[3]);
 			}
 		else if(theEx[3]){
@@ -109,7 +109,7 @@ private float startTimer;
 			else{
 				GUI.Box(new Rect(280,Screen.height - 100,80,80), items[0]);
 			}
-		if(isRight[4]){
+		if(itemsFound[4]){
 			GUI.Box(new Rect(370,Screen.height - 100,80,80), items[3]);
 			}
 		else if(theEx[4]){
@@ -118,7 +118,7 @@ private float startTimer;
 			else{
 				GUI.Box(new Rect(370,Screen.height - 100,80,80), items[0]);
 			}
-		if(isRight[5]){
+		if(itemsFound[5]){
 			GUI.Box(new Rect(460,Screen.height - 100,80,80), items[4]);
 			}
 		else if(theEx[5]){
@@ -127,7 +127,7 @@ private float startTimer;
 			else{
 				GUI.Box(new Rect(460,Screen.height - 100,80,80), items[0]);
 			}
-		if(isRight[6]){
+		if(itemsFound[6]){
 			GUI.Box(new Rect(550,Screen.height - 100,80,80), items[3]);
 			}
 		else if(theEx[6]){

@@ -22,7 +22,7 @@ public class Level3KeyBehaviour : MonoBehaviour {
 		public void OnTriggerStay(Collider other){ 
 		if(other.gameObject.tag == "Player"){
 			if(Input.GetKeyUp(KeyCode.E)){
-				Level3GraphicalOutput.isRight[5] = true;
+				Level3GraphicalOutput.itemsFound[5] = true;
 				GameObject.Find("Main Camera").SendMessage("ObjectCollected");
 				Destroy(gameObject);
 			}

@@ -22,7 +22,7 @@ public class Level3Keycard1Behaviour : MonoBehaviour {
 		public void OnTriggerStay(Collider other){ 
 		if(other.gameObject.tag == "Player"){
 			if(Input.GetKeyUp(KeyCode.E)){
-				Level3GraphicalOutput.isRight[3] = true;
+				Level3GraphicalOutput.itemsFound[3] = true;
 				GameObject.Find("Main Camera").SendMessage("ObjectCollected");
 				Destroy(gameObject);
 			}

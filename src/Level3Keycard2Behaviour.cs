@@ -22,7 +22,7 @@ public class Level3Keycard2Behaviour : MonoBehaviour {
 		public void OnTriggerStay(Collider other){ 
 		if(other.gameObject.tag == "Player"){
 			if(Input.GetKeyUp(KeyCode.E)){
-				Level3GraphicalOutput.isRight[4] = true;
+				Level3GraphicalOutput.itemsFound[4] = true;
 				GameObject.Find("Main Camera").SendMessage("ObjectCollected");
 				Destroy(gameObject);
 			}

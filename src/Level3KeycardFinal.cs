@@ -22,7 +22,7 @@ public class Level3KeycardFinal : MonoBehaviour {
 		public void OnTriggerStay(Collider other){ 
 		if(other.gameObject.tag == "Player"){
 			if(Input.GetKeyUp(KeyCode.E)){
-				Level3GraphicalOutput.isRight[6] = true;
+				Level3GraphicalOutput.itemsFound[6] = true;
 				GameObject.Find("Main Camera").SendMessage("ObjectCollected");
 				Destroy(gameObject);
 			}

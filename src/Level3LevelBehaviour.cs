@@ -19,7 +19,7 @@ public class Level3LevelBehaviour : MonoBehaviour {
 		public void OnTriggerStay(Collider other){ 
 		if(other.gameObject.tag == "Player"){
 			if(Input.GetKeyUp(KeyCode.E)){
-				Level3GraphicalOutput.isRight[1] = true;
+				Level3GraphicalOutput.itemsFound[1] = true;
 				GameObject.Find("Main Camera").SendMessage("ObjectCollected");
 				Destroy(gameObject);
 			}

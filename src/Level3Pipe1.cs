@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Pickup for the first level 3 pipe; it marks slot 0 of the shared isRight inventory.
+/// Pickup for the first level 3 pipe; it marks slot 0 of the shared itemsFound inventory.
 /// </summary>
 public class Level3Pipe1 : MonoBehaviour
 {
@@ -32,7 +32,7 @@ public class Level3Pipe1 : MonoBehaviour
         {
             // Slot 0 belongs to this pipe, and the other pickups read and clear the same static
             // array.
-            Level3GraphicalOutput.isRight[0] = true;
+            Level3GraphicalOutput.itemsFound[0] = true;
             GameObject.Find("Main Camera").SendMessage("ObjectCollected");
             // Destroying the pickup ends its triggers, so it can be taken only once.
             Destroy(gameObject);

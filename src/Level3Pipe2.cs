@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Pickup for the second level 3 pipe; it marks slot 2 of isRight.
+/// Pickup for the second level 3 pipe; it marks slot 2 of itemsFound.
 /// </summary>
 public class Level3Pipe2 : MonoBehaviour
 {
@@ -31,7 +31,7 @@ public class Level3Pipe2 : MonoBehaviour
         {
             // Slot 2 is also one of the two slots PipeandLevelVis needs before it fixes the
             // generator.
-            Level3GraphicalOutput.isRight[2] = true;
+            Level3GraphicalOutput.itemsFound[2] = true;
             GameObject.Find("Main Camera").SendMessage("ObjectCollected");
             Destroy(gameObject);
         }

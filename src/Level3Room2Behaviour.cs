@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Room 2 door in level 3; it needs power (elect) and the keycard in isRight slot 3.
+/// Room 2 door in level 3; it needs power (elect) and the keycard in itemsFound slot 3.
 /// </summary>
 public class Level3Room2Behaviour : MonoBehaviour
 {
@@ -39,7 +39,7 @@ public class Level3Room2Behaviour : MonoBehaviour
             {
                 GameObject.Find("Main Camera").SendMessage("GetMessage", "It seems that the electricity isn't on.");
             }
-            else if(Level3GraphicalOutput.isRight[3])
+            else if(Level3GraphicalOutput.itemsFound[3])
             {
                 GameObject.Find("Main Camera").SendMessage("GetMessage", "Press 'E' to enter");
             }
@@ -56,7 +56,7 @@ public class Level3Room2Behaviour : MonoBehaviour
         {
             // The open also requires obj1.theEx slots 1 and 2, which the prompt in OnTriggerEnter
             // does not check.
-            if(elect && obj1.theEx[1] && obj1.theEx[2] && Level3GraphicalOutput.isRight[3])
+            if(elect && obj1.theEx[1] && obj1.theEx[2] && Level3GraphicalOutput.itemsFound[3])
             {
                 // The blocking box is turned off so the player can walk through the opened door.
                 thisOne.enabled = false;
@@ -64,7 +64,7 @@ public class Level3Room2Behaviour : MonoBehaviour
                 audio.Play();
                 // The keycard is used up here: the slot is cleared and the "3" icon is removed, so
                 // the door cannot open twice.
-                Level3GraphicalOutput.isRight[3] = false;
+                Level3GraphicalOutput.itemsFound[3] = false;
                 GameObject.Find("Main Camera").SendMessage("ItemClear", "3");
             }
         }

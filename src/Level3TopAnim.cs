@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Lockbox in level 3; the key in isRight slot 5 opens it and shows every object tagged "Final".
+/// Lockbox in level 3; the key in itemsFound slot 5 opens it and shows every object tagged "Final".
 /// </summary>
 public class Level3TopAnim : MonoBehaviour
 {
@@ -21,7 +21,7 @@ public class Level3TopAnim : MonoBehaviour
     {
         if(other.gameObject.tag == "Player")
         {
-            if(Level3GraphicalOutput.isRight[5])
+            if(Level3GraphicalOutput.itemsFound[5])
                 GameObject.Find("Main Camera").SendMessage("GetMessage", "Press 'E' to open lockbox.");
             else
                 GameObject.Find("Main Camera").SendMessage("GetMessage", "You need a key to unlock the contents in here.");
@@ -31,7 +31,7 @@ public class Level3TopAnim : MonoBehaviour
     public void OnTriggerStay(Collider other)
     {
         // The key is checked here as well as in the prompt, since the prompt only shows text.
-        if(other.gameObject.tag == "Player" && Input.GetKeyUp(KeyCode.E) && Level3GraphicalOutput.isRight[5])
+        if(other.gameObject.tag == "Player" && Input.GetKeyUp(KeyCode.E) && Level3GraphicalOutput.itemsFound[5])
         {
             // The trigger is turned off first, so the lockbox opens only once.
             GetComponent<BoxCollider>().enabled = false;
@@ -39,7 +39,7 @@ public class Level3TopAnim : MonoBehaviour
             audio.Play();
 
             AddTheComponents();
-            Level3GraphicalOutput.isRight[5] = false;
+            Level3GraphicalOutput.itemsFound[5] = false;
             GameObject.Find("Main Camera").SendMessage("ItemClear", "5");
         }
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Level 4 exit door; it opens only after the key has set Level4GraphicalBehaviour.isRight.
+/// Level 4 exit door; it opens only after the key has set Level4GraphicalBehaviour.keyFound.
 /// </summary>
 public class Level4Door : MonoBehaviour
 {
@@ -23,7 +23,7 @@ public class Level4Door : MonoBehaviour
     {
         if(other.gameObject.tag == "Player")
         {
-            if(!Level4GraphicalBehaviour.isRight)
+            if(!Level4GraphicalBehaviour.keyFound)
             {
                 GameObject.Find("Main Camera").SendMessage("GetMessage", "Looks like you have to find the key to escape!");
             }
@@ -36,7 +36,7 @@ public class Level4Door : MonoBehaviour
 
     public void OnTriggerStay(Collider other)
     {
-        if(other.gameObject.tag == "Player" && Level4GraphicalBehaviour.isRight && Input.GetKeyUp(KeyCode.E))
+        if(other.gameObject.tag == "Player" && Level4GraphicalBehaviour.keyFound && Input.GetKeyUp(KeyCode.E))
         {
             animation.Play();
             audio.Play();

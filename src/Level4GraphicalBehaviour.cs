@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Level4GraphicalBehaviour : MonoBehaviour
 {
-    public static bool isRight;
+    public static bool keyFound;
 
     private bool isStart;
     private float startTimer;
@@ -18,7 +18,7 @@ public class Level4GraphicalBehaviour : MonoBehaviour
     void Start()
     {
         // Static, so it must be reset on load; otherwise the key would stay held after a reload.
-        isRight = false;
+        keyFound = false;
     }
     // Update is called once per frame
     void Update()
@@ -41,7 +41,7 @@ public class Level4GraphicalBehaviour : MonoBehaviour
 
     public void OnGUI()
     {
-        if(isRight)
+        if(keyFound)
         {
             // items[1] is the held key icon and items[0] the empty slot.
             GUI.Box(new Rect(10, Screen.height - 100, 80, 80), items[1]);

@@ -29,7 +29,7 @@ public class Level4KeyBehaviour : MonoBehaviour
     {
         if(other.gameObject.tag == "Player" && Input.GetKeyUp(KeyCode.E))
         {
-            Level4GraphicalBehaviour.isRight = true;
+            Level4GraphicalBehaviour.keyFound = true;
             // The name must match ObjectCollect on the level 4 camera script.
             GameObject.Find("Main Camera").SendMessage("ObjectCollect");
             Destroy(gameObject);

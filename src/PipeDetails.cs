@@ -21,7 +21,7 @@ public class PipeDetails : MonoBehaviour {
 		if(col.gameObject.tag == "Player"){ 
 			if(Input.GetKeyUp(KeyCode.E)){
 				// Holding the pipe lets SpringDetails give the spring.
-				GraphicalBehavior.isRight[0] = true; //Sets the object which to take from thebinary code
+				GraphicalBehavior.itemsFound[0] = true; //Sets the object which to take from thebinary code
 				GameObject.Find("Main Camera").SendMessage("ObjectSelected"); //collaborates with otherclass
 				Destroy(gameObject);
 			}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Generator in level 3 that is fixed once isRight slots 1 and 2 are both held.
+/// Generator in level 3 that is fixed once itemsFound slots 1 and 2 are both held.
 /// </summary>
 public class PipeandLevelVis : MonoBehaviour
 {
@@ -26,7 +26,7 @@ public class PipeandLevelVis : MonoBehaviour
     {
         if(other.gameObject.tag == "Player")
         {
-            if(Level3GraphicalOutput.isRight[1] && Level3GraphicalOutput.isRight[2])
+            if(Level3GraphicalOutput.itemsFound[1] && Level3GraphicalOutput.itemsFound[2])
             {
                 utilities[0].GetComponent<MeshRenderer>().enabled = true;
                 utilities[1].GetComponent<MeshRenderer>().enabled = true;
@@ -34,8 +34,8 @@ public class PipeandLevelVis : MonoBehaviour
                 // trigger.
                 utilities[0].GetComponent<CapsuleCollider>().enabled = true;
 
-                Level3GraphicalOutput.isRight[1] = false;
-                Level3GraphicalOutput.isRight[2] = false;
+                Level3GraphicalOutput.itemsFound[1] = false;
+                Level3GraphicalOutput.itemsFound[2] = false;
                 GameObject.Find("Main Camera").SendMessage("ItemClear", "1");
                 GameObject.Find("Main Camera").SendMessage("ItemClear", "2");
 

@@ -14,7 +14,7 @@ private bool canGet;
 	/// </summary>
 	void OnTriggerEnter(Collider col){ //sends a message to the screen which requirements need to be met in orders to complete the object interaction
 		if(col.gameObject.tag == "Player"){ 
-			if(GraphicalBehavior.isRight[0] == false){
+			if(GraphicalBehavior.itemsFound[0] == false){
 				GameObject.Find("Main Camera").SendMessage("GetMessage", "Well, it looks like you don't have the pipe. Find it to break the spring loose");
 			} else{
 				canGet = true; //returns false boolean variable true
@@ -27,7 +27,7 @@ private bool canGet;
 		if(col.gameObject.tag == "Player"){
 			if(Input.GetKeyUp(KeyCode.E)){ //Returns a specific object when a key is pressed
 				if(canGet){ //Logic statement of only 1 one way out
-					GraphicalBehavior.isRight[1] = true; //Sends the binary code a value
+					GraphicalBehavior.itemsFound[1] = true; //Sends the binary code a value
 					GameObject.Find("Main Camera").SendMessage("ObjectSelected"); //Sends a message to another class
 					Destroy(gameObject); //Self destructs
 				}
