@@ -4,12 +4,12 @@ using UnityEngine;
 /// Door needs the second keycard (itemsFound[4]) to show the code field and the correct code to open.
 /// </summary>
 public class Level3ControlRoom : MonoBehaviour {
-	private bool isTrue;
+	private bool hasEntered;
 	public static bool open;
 	public BoxCollider box;
 	// Use this for initialization
 	void Start () {
-		isTrue = false;
+		hasEntered = false;
 		open = false;
 	}
 	
@@ -21,7 +21,7 @@ public class Level3ControlRoom : MonoBehaviour {
 		if(other.gameObject.tag == "Player"){
 		if(Level3GraphicalOutput.itemsFound[4]){
 		GameObject.Find("Main Camera").SendMessage("GetMessage", "Type the password to open the door.");
-		isTrue = true;
+		hasEntered = true;
 		// Opens the code field in Level3GraphicalOutput; a correct entry sets open.
 		Level3GraphicalOutput.codeName = true;
 		}
@@ -32,7 +32,7 @@ public class Level3ControlRoom : MonoBehaviour {
 	}
 	public void OnTriggerStay(Collider other){
 	// Fires once: clearing itemsFound[4] and disabling the box collider stop any later trigger.
-	if(isTrue && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.itemsFound[4]){ //animations play only if condition is true
+	if(hasEntered && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.itemsFound[4]){ //animations play only if condition is true
 	animation.Play();
 	audio.Play();
 		Level3GraphicalOutput.itemsFound[4] = false;

@@ -5,19 +5,19 @@ using UnityEngine;
 /// </summary>
 public class Level3ExitDoor : MonoBehaviour {
 	public static bool open;
-	private bool isTrue;
+	private bool hasEntered;
 	// Use this for initialization
 	void Start () {
 	// Static open is reset on start so a value from an earlier play does not carry over.
 	open = false;
-	isTrue = false;
+	hasEntered = false;
 	}
 	
 	public void OnTriggerEnter(Collider other){
 		if(other.gameObject.tag == "Player"){
 		if(Level3GraphicalOutput.itemsFound[6]){
 		GameObject.Find("Main Camera").SendMessage("GetMessage", "Type in the password.");
-		isTrue = true;
+		hasEntered = true;
 		Level3GraphicalOutput.codeName2 = true;
 		}
 		else{
@@ -27,7 +27,7 @@ public class Level3ExitDoor : MonoBehaviour {
 	}
 	public void OnTriggerStay(Collider other){
 	// Runs once, since itemsFound[6] is cleared; the collider stays enabled.
-	if(isTrue && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.itemsFound[6]){ //animations play only if condition is true
+	if(hasEntered && other.gameObject.tag == "Player" && open == true && Level3GraphicalOutput.itemsFound[6]){ //animations play only if condition is true
 	animation.Play();
 	audio.Play();
 		Level3GraphicalOutput.itemsFound[6] = false;

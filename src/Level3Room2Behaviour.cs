@@ -9,13 +9,13 @@ public class Level3Room2Behaviour : MonoBehaviour
     /// Stays false until Level3SecondPipeAnim calls SetElect(true) after the lights come on.
     /// </summary>
     private bool elect;
-    private Level3GraphicalOutput obj1;
+    private Level3GraphicalOutput level3Graphics;
     public BoxCollider thisOne;
 
 	// Use this for initialization
 	void Start ()
     {
-        obj1 = GameObject.Find("Main Camera").GetComponent<Level3GraphicalOutput>();
+        level3Graphics = GameObject.Find("Main Camera").GetComponent<Level3GraphicalOutput>();
 	}
 	
 	// Update is called once per frame
@@ -54,9 +54,9 @@ public class Level3Room2Behaviour : MonoBehaviour
     {
         if(other.gameObject.tag == "Player" && Input.GetKeyUp(KeyCode.E))
         {
-            // The open also requires obj1.theEx slots 1 and 2, which the prompt in OnTriggerEnter
-            // does not check.
-            if(elect && obj1.theEx[1] && obj1.theEx[2] && Level3GraphicalOutput.itemsFound[3])
+            // The open also requires level3Graphics.theEx slots 1 and 2, which the prompt in
+            // OnTriggerEnter does not check.
+            if(elect && level3Graphics.theEx[1] && level3Graphics.theEx[2] && Level3GraphicalOutput.itemsFound[3])
             {
                 // The blocking box is turned off so the player can walk through the opened door.
                 thisOne.enabled = false;

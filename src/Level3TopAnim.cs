@@ -38,7 +38,7 @@ public class Level3TopAnim : MonoBehaviour
             animation.Play();
             audio.Play();
 
-            AddTheComponents();
+            EnableTheComponents();
             Level3GraphicalOutput.itemsFound[5] = false;
             GameObject.Find("Main Camera").SendMessage("ItemClear", "5");
         }
@@ -48,7 +48,7 @@ public class Level3TopAnim : MonoBehaviour
     /// The "Final" objects start hidden and cannot be touched; both their renderer and collider
     /// must be turned on.
     /// </summary>
-    void AddTheComponents()
+    void EnableTheComponents()
     {
         GameObject[] theComps = GameObject.FindGameObjectsWithTag("Final");
 

@@ -18,9 +18,9 @@ public class Level5GraphicsBehaviour : MonoBehaviour
     /// </summary>
     private string secretWord = "Text";
 
-    private Level5SamInfo samsWord;
-    private Level5BossInfo bossesWord;
-    private Level5JanInfo jansWord;
+    private Level5SamInfo samInfo;
+    private Level5BossInfo bossInfo;
+    private Level5JanInfo janInfo;
     private Level5Exit exitDoor;
 
     public AudioClip theClip;
@@ -44,9 +44,9 @@ public class Level5GraphicsBehaviour : MonoBehaviour
             itemsFound[i] = false;
             itemsUsed[i] = false;
         }
-        samsWord = GameObject.Find("Sam Info").GetComponent<Level5SamInfo>();
-        bossesWord = GameObject.Find("Boss Info").GetComponent<Level5BossInfo>();
-        jansWord = GameObject.Find("Jan Info").GetComponent<Level5JanInfo>();
+        samInfo = GameObject.Find("Sam Info").GetComponent<Level5SamInfo>();
+        bossInfo = GameObject.Find("Boss Info").GetComponent<Level5BossInfo>();
+        janInfo = GameObject.Find("Jan Info").GetComponent<Level5JanInfo>();
         exitDoor = GameObject.Find("Exit Door").GetComponent<Level5Exit>();
 	}
 	
@@ -158,11 +158,11 @@ public class Level5GraphicsBehaviour : MonoBehaviour
         if (compText && mainComputer != "0")
         {
             if(mainComputer == "1") 
-                GUI.Label(new Rect(0, 0, 1000, 1000), samsWord.getSamsWord());
+                GUI.Label(new Rect(0, 0, 1000, 1000), samInfo.getSamsWord());
             if(mainComputer == "2")
-                GUI.Label(new Rect(0, 0, 1000, 1000), bossesWord.getBossWord());
+                GUI.Label(new Rect(0, 0, 1000, 1000), bossInfo.getBossWord());
             if(mainComputer == "3")
-                GUI.Label(new Rect(0, 0, 1000, 1000), jansWord.getJansWord());
+                GUI.Label(new Rect(0, 0, 1000, 1000), janInfo.getJansWord());
         }
 
         if(exitWordTime)
