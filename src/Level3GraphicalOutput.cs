@@ -197,8 +197,7 @@ private float startTimer;
 	/// Takes the index as a string from SendMessage; a value outside 0 to 6 throws.
 	/// </summary>
 	void ItemClear(string index){ //Marks the item as used
-		int a = int.Parse(index); //Turns the string into a int value
-		theEx[a] = true;
+		theEx[int.Parse(index)] = true; //Turns the string into a int value
 	}
 	void ObjectCollected(){ //Plays audio
 		audio.PlayOneShot(collectNoise);

@@ -17,15 +17,13 @@ public class Level3LightsBehaviour : MonoBehaviour {
 	void ActivateLights(string message){ //Returns a light in deactivation
 		GameObject[] myLights = GameObject.FindGameObjectsWithTag("Big Light");
 		if(message == "OFF"){
-			foreach(GameObject lights in myLights){
+			foreach(GameObject light in myLights){
 		// Each tagged object must have a Light component or this throws.
-		Light light = lights.GetComponent<Light>();
-		light.enabled = false;
+		light.GetComponent<Light>().enabled = false;
 		}}
 		else if(message == "ON"){
-			foreach(GameObject lights in myLights){ //Returns a light in activation
-		Light light = lights.GetComponent<Light>();
-		light.enabled = true;
+			foreach(GameObject light in myLights){ //Returns a light in activation
+		light.GetComponent<Light>().enabled = true;
 			
 			}}
 		}

@@ -26,20 +26,15 @@ public class Level3SecondPipeAnim : MonoBehaviour
             if(timer > 2)
             {
                 GameObject.Find("Light Active").SendMessage("ActivateLights","ON");
-                Level3Room3Button active = GameObject.Find("Push Button").GetComponent<Level3Room3Button>();
-                active.IsOn(true);
-                Level3Room2Behaviour rob = GameObject.Find("Level3 Room2 Door").GetComponent<Level3Room2Behaviour>();
-                rob.SetElect(true);
-                CapsuleCollider theCollid = gameObject.GetComponent<CapsuleCollider>();
+                GameObject.Find("Push Button").GetComponent<Level3Room3Button>().IsOn(true);
+                GameObject.Find("Level3 Room2 Door").GetComponent<Level3Room2Behaviour>().SetElect(true);
                 // Disabling this collider ends the triggers, so isStart cannot be set again by
                 // another press.
-                theCollid.enabled = false;
+                gameObject.GetComponent<CapsuleCollider>().enabled = false;
 
-                GameObject[] theEng = GameObject.FindGameObjectsWithTag("Engine");
-
-                foreach(GameObject ting in theEng)
+                foreach(GameObject engine in GameObject.FindGameObjectsWithTag("Engine"))
                 {
-                    ting.GetComponent<AudioSource>().Play();
+                    engine.GetComponent<AudioSource>().Play();
                 }
 
                 // The power comes on once.

@@ -55,8 +55,7 @@ public class Level3TopAnim : MonoBehaviour
         for(int i = 0; i < theComps.Length; i++)
         {
             theComps[i].GetComponent<MeshRenderer>().enabled = true;
-            BoxCollider theCollid = theComps[i].GetComponent<BoxCollider>();
-            theCollid.enabled = true;
+            theComps[i].GetComponent<BoxCollider>().enabled = true;
         }
     }
 }
