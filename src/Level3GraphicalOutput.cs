@@ -33,7 +33,7 @@ private float startTimer;
 	// Use this for initialization
 	void Start () { //Resets the item flags
 		// Static flags outlive scene loads, so all seven are cleared on start.
-		for(int a = 0; a < 7; a++){
+		for(int a = 0; a < itemsFound.Length; a++){
 		itemsFound[a] = false;
 		theEx[a] = false;
 		}

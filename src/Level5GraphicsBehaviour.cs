@@ -39,7 +39,7 @@ public class Level5GraphicsBehaviour : MonoBehaviour
 	void Start ()
     {
         // Clears the flags left over from an earlier play of the level.
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < itemsFound.Length; i++)
         {
             itemsFound[i] = false;
             itemsUsed[i] = false;

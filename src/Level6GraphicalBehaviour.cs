@@ -38,7 +38,7 @@ public class Level6GraphicalBehaviour : MonoBehaviour
 		// Use this for initialization
 		void Start ()
 		{
-				for (int a = 0; a<4; a++) {
+				for (int a = 0; a<itemsFound.Length; a++) {
 						itemsFound [a] = false;
 						itemsUsed [a] = false;
 				}
